@@ -31,12 +31,6 @@ public class IAPManager : MonoBehaviour, IStoreListener {
 			InitializePurchasing ();
 		}
 
-		//Check validation remove ads
-		if(validate_remove_ads == 0) {
-			checkValidationRemoveAds (product_remove_ads);
-			validate_remove_ads = 1;
-		}
-
 	}
 
 	//Initialize IAP
@@ -108,6 +102,12 @@ public class IAPManager : MonoBehaviour, IStoreListener {
 
 		// Store specific subsystem, for accessing device-specific store features.
 		m_StoreExtensionProvider = extensions;
+
+		//Check validation remove ads
+		if(validate_remove_ads == 0) {
+			checkValidationRemoveAds (product_remove_ads);
+			validate_remove_ads = 1;
+		}
 	}
 
 
