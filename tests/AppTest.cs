@@ -19,6 +19,7 @@ public abstract class AppTest : IDisposable {
 	readonly TextWriter console = Console.Out;
 
 	protected AppTest () {
+		Engine.reset ();
 		Application.persistentDataPath = Path.Combine (Path.GetTempPath (), Path.GetRandomFileName ());
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Store.pays = false;
