@@ -250,7 +250,7 @@ public class GoogleServiceHandlerScript : MonoBehaviour {
 					GPSID.leaderboard_hall_of_jump_doggy, LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Social, LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {  
 						//Save to Local, if the score is not empty
 						if(data.PlayerScore.formattedValue != null) {
-							GameInformation.playerScore = int.Parse(data.PlayerScore.formattedValue.ToString());
+							GameInformation.playerScore = (int) data.PlayerScore.value;
 							GameInformation.playerCloudScore = 1;
 							SaveInformation.savePlayerData();
 						} 

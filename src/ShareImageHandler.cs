@@ -31,6 +31,7 @@ public class ShareImageHandler : MonoBehaviour {
 		screenTexture.Apply();
 		
 		byte[] dataToSave = screenTexture.EncodeToPNG();
+		Destroy(screenTexture);
 		// File names come from local time to the second, so two captures in the same second write
 		// the same file.
 		string destination = Path.Combine(Application.persistentDataPath, DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".png");
@@ -48,7 +49,7 @@ public class ShareImageHandler : MonoBehaviour {
 			AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse","file://" + destination);
 			
 			intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"),uriObject);
-			intentObject.Call<AndroidJavaObject>("setType","image/jpeg");
+			intentObject.Call<AndroidJavaObject>("setType","image/png");
 			
 			AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");

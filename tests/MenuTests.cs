@@ -69,7 +69,7 @@ public class MenuTests : AppTest {
 		string png = Assert.Single (Directory.GetFiles (Application.persistentDataPath, "*.png"));
 		Assert.Equal (new byte[] { 0x89, (byte) 'P', (byte) 'N', (byte) 'G' }, File.ReadAllBytes (png).Take (4));
 		string intent = Assert.Single (shared.Split ('\n'), line => line.StartsWith ("startActivity"));
-		Assert.Equal ("startActivity: android.content.Intent().setAction(ACTION_SEND).putExtra(EXTRA_STREAM, android.net.Uri(file://" + png + ")).setType(image/jpeg)", intent);
+		Assert.Equal ("startActivity: android.content.Intent().setAction(ACTION_SEND).putExtra(EXTRA_STREAM, android.net.Uri(file://" + png + ")).setType(image/png)", intent);
 		Assert.True (handler.GetComponent<GUITexture> ().enabled);
 	}
 }

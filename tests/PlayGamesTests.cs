@@ -78,16 +78,16 @@ public class PlayGamesTests : AppTest {
 		Assert.Equal (40, GameInformation.playerScore);
 		Assert.Equal (0, GameInformation.playerCloudScore);
 
-		tap ("GoogleServiceHandlerScript addPointToLeaderboard " + GPSID.leaderboard_hall_of_jump_doggy + " 700");
+		tap ("GoogleServiceHandlerScript addPointToLeaderboard " + GPSID.leaderboard_hall_of_jump_doggy + " 7000");
 		tap (logout);
 		tap (login);
-		Assert.Equal (700, PlayerPrefs.GetInt ("PLAYER_SCORE"));
+		Assert.Equal (7000, PlayerPrefs.GetInt ("PLAYER_SCORE"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("PLAYER_CLOUD_SCORE"));
 
-		tap ("GoogleServiceHandlerScript addPointToLeaderboard " + GPSID.leaderboard_hall_of_jump_doggy + " 900");
+		tap ("GoogleServiceHandlerScript addPointToLeaderboard " + GPSID.leaderboard_hall_of_jump_doggy + " 9000");
 		tap (logout);
 		tap (login);
-		Assert.Equal (700, GameInformation.playerScore);
+		Assert.Equal (7000, GameInformation.playerScore);
 	}
 
 	[Fact]

@@ -73,7 +73,7 @@ namespace GooglePlayGames
             Action<LeaderboardScoreData> callback)
         {
             long score;
-            callback(new LeaderboardScoreData(scores.TryGetValue(leaderboardId, out score) ? score.ToString() : null));
+            callback(new LeaderboardScoreData(scores.TryGetValue(leaderboardId, out score) ? score : (long?) null));
         }
 
         public void ShowAchievementsUI()

@@ -50,7 +50,7 @@ namespace UnityEngine {
 	public class Texture2D {
 
 		readonly int width, height;
-		readonly byte[] pixels;
+		internal byte[] pixels;
 
 		public Texture2D (int width, int height, TextureFormat format, bool mipChain) {
 			this.width = width;

@@ -166,6 +166,11 @@ namespace UnityEngine {
 			Engine.objects.Remove (obj);
 		}
 
+		// A texture's pixels are freed
+		public static void Destroy (Texture2D obj) {
+			obj.pixels = null;
+		}
+
 		public static void DontDestroyOnLoad (GameObject target) {
 			target.keepOnLoad = true;
 		}

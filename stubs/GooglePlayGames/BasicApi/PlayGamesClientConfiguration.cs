@@ -14,9 +14,10 @@ namespace GooglePlayGames.BasicApi
 
     public class LeaderboardScoreData
     {
-        internal LeaderboardScoreData(string playerScore)
+        internal LeaderboardScoreData(long? playerScore)
         {
-            PlayerScore = new Score { formattedValue = playerScore };
+            // The service shows a score with the device's grouping separators, such as "12,500"
+            PlayerScore = new Score { value = playerScore ?? 0, formattedValue = playerScore?.ToString("N0") };
         }
 
         // The signed-in player's own entry; formattedValue is null where there is none
@@ -24,6 +25,7 @@ namespace GooglePlayGames.BasicApi
 
         public class Score
         {
+            public long value;
             public string formattedValue;
         }
     }
