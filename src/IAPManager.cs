@@ -124,8 +124,8 @@ public class IAPManager : MonoBehaviour, IStoreListener {
 			Debug.Log ("Ads is Removed!");
 
 			//Do some function to remove ads
-			AdmobAdHandlerScript adAd = GameObject.Find ("AdmobHandler").GetComponent<AdmobAdHandlerScript> ();
-			adAd.disableAds ();
+			AdmobAdHandlerScript adHandler = GameObject.Find ("AdmobHandler").GetComponent<AdmobAdHandlerScript> ();
+			adHandler.disableAds ();
 
 		} 
 
@@ -151,7 +151,7 @@ public class IAPManager : MonoBehaviour, IStoreListener {
 		Product product = m_StoreController.products.WithID(productID);
 
 		//Get Object GameObject and Script
-		AdmobAdHandlerScript adAd = GameObject.Find("AdmobHandler").GetComponent<AdmobAdHandlerScript>();
+		AdmobAdHandlerScript adHandler = GameObject.Find("AdmobHandler").GetComponent<AdmobAdHandlerScript>();
 
 		//Check if user already have receipt, then disable ads
 		if(product != null && product.hasReceipt) {
@@ -159,7 +159,7 @@ public class IAPManager : MonoBehaviour, IStoreListener {
 			// A receipt means remove-ads is owned, and ads are switched off. Without one, ads are
 			// switched on.
 			Debug.Log("It is True");
-			adAd.disableAds();
+			adHandler.disableAds();
 			
 		} 
 
@@ -167,7 +167,7 @@ public class IAPManager : MonoBehaviour, IStoreListener {
 		else {
 
 			Debug.Log("It is False");
-			adAd.enableAds();
+			adHandler.enableAds();
 
 		}
 
