@@ -25,12 +25,12 @@ public class SFXHandler : MonoBehaviour {
 	/// Plays one clip at a time. A new request stops the current clip and starts the new one from
 	/// the beginning.
 	/// </summary>
-	public void playSound(AudioClip SFXName) //To play music
+	public void playSound(AudioClip sfxClip) //To play music
 	{
 		//Here for live rewind musik
 		if(!audioController.isPlaying)
 		{
-			audioController.clip = SFXName; //Get music name
+			audioController.clip = sfxClip; //Get music name
 			audioController.Play(); //Play Music
 		}
 
@@ -38,7 +38,7 @@ public class SFXHandler : MonoBehaviour {
 		else
 		{
 			audioController.Stop(); //Stop currently playing clip
-			audioController.clip = SFXName; //Get music name
+			audioController.clip = sfxClip; //Get music name
 			audioController.Play(); //Play Music
 		}
 
